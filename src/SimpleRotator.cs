@@ -1,6 +1,5 @@
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Injection;
 using System;
 using UnityEngine;
 
@@ -29,6 +28,18 @@ namespace ST.Cameras.SubComponents
             }
         }
 
+        [CallerCount(0)]
+        [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+        public unsafe SimpleRotator(Quaternion quaternion) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SimpleRotator>.NativeClassPtr))
+        {
+            // A value type is passed by address: the one argument slot holds the quaternion's address.
+            IntPtr* ptr = stackalloc IntPtr[1];
+            *ptr = (IntPtr)(&quaternion);
+            var returnValue = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref returnValue);
+            Il2CppException.RaiseExceptionIfNecessary(returnValue);
+        }
+
         [CallerCount(1)]
         [CachedScanResults(RefRangeStart = 99032, RefRangeEnd = 99033, XrefRangeStart = 99032, XrefRangeEnd = 99033, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public virtual unsafe Quaternion GetQuaternion()
@@ -42,6 +53,18 @@ namespace ST.Cameras.SubComponents
             // by value; the native exception check must run first, since a failed call leaves
             // nothing valid to unbox.
             return *(Quaternion*)IL2CPP.il2cpp_object_unbox(intPtr);
+        }
+
+        [CallerCount(0)]
+        [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+        public unsafe void SetRotation(Quaternion quaternion)
+        {
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr* ptr = stackalloc IntPtr[1];
+            *ptr = (IntPtr)(&quaternion);
+            var returnValue = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_SetRotation_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref returnValue);
+            Il2CppException.RaiseExceptionIfNecessary(returnValue);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using ST.Cameras.Domain;
 using UnityEngine;
 namespace ST.Cameras.SubComponents;
@@ -53,6 +52,20 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 		// Turns a native exception reported through intPtr into a managed throw; without it a
 		// failed constructor would go unnoticed.
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+	}
+
+	[CallerCount(0)]
+	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+	public virtual unsafe Vector3 ConvertDirection(Vector3 direction)
+	{
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+		// A value type is passed by address: the one argument slot holds the direction's address.
+		IntPtr* ptr = stackalloc IntPtr[1];
+		*ptr = (IntPtr)(&direction);
+		IntPtr intPtr = default(IntPtr);
+		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertDirection_Public_Virtual_Final_New_Vector3_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
 	}
 
 	static WorldDirectionToCameraDirectionConverter()
