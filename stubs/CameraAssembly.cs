@@ -17,7 +17,11 @@ internal static unsafe class CameraAssembly
 			.Method(100663299, ".ctor", (self, args) => Store(self, "_rotator", args[0]))
 			.Method(100663300, "ConvertDirection", (self, args) => Quaternion.Inverse(RotatorRotation(self)) * *(Vector3*)args[0]);
 		NativeRuntime.Define(Dll, Ns, "CameraRotatableManager").Field("_cameraRotatable", sizeof(IntPtr)).Field("_mainCameraTransform", sizeof(IntPtr))
-			.Method(100663301, ".ctor", (self, args) => Store(self, "_cameraRotatable", args[0]) ?? Store(self, "_mainCameraTransform", args[1]))
+			.Method(100663301, ".ctor", (self, args) =>
+			{
+				Store(self, "_cameraRotatable", args[0]);
+				return Store(self, "_mainCameraTransform", args[1]);
+			})
 			.Method(100663302, "LateTick", (self, args) =>
 			{
 				Quaternion rotation = (Quaternion)NativeRuntime.CallVirtual(Read(self, "_cameraRotatable"), "GetQuaternion")!;
