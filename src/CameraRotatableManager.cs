@@ -25,16 +25,16 @@ public class CameraRotatableManager : Il2CppSystem.Object
 		{
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout.
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraRotatable);
-			IntPtr value = *(IntPtr*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraRotatable);
+			IntPtr value = *(IntPtr*)(void*)fieldAddress;
 			// A zero pointer maps to null rather than a wrapper around an unset field.
 			return (value != IntPtr.Zero) ? new ICameraRotatable(value) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stored through the GC write barrier so the collector tracks the new reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraRotatable), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraRotatable), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -42,17 +42,17 @@ public class CameraRotatableManager : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__mainCameraTransform);
-			IntPtr value = *(IntPtr*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__mainCameraTransform);
+			IntPtr value = *(IntPtr*)(void*)fieldAddress;
 			// A zero pointer maps to null; a non-null wrapper can still refer to a Unity object
 			// that has since been destroyed.
 			return (value != IntPtr.Zero) ? new Transform(value) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stored through the GC write barrier so the collector tracks the new reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__mainCameraTransform), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__mainCameraTransform), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -63,13 +63,13 @@ public class CameraRotatableManager : Il2CppSystem.Object
 	{
 		// Two argument slots, in the native constructor's parameter order: the rotatable first,
 		// then the transform; swapping them would pass the wrong types.
-		IntPtr* ptr = stackalloc IntPtr[2];
-		*ptr = IL2CPP.Il2CppObjectBaseToPtr(cameraRotatable);
-		ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(mainCameraTransform);
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICameraRotatable_Transform_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		IntPtr* args = stackalloc IntPtr[2];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(cameraRotatable);
+		args[1] = IL2CPP.Il2CppObjectBaseToPtr(mainCameraTransform);
+		IntPtr exception = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICameraRotatable_Transform_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
 		// Rethrows any native exception from the constructor as a managed one.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
@@ -78,10 +78,10 @@ public class CameraRotatableManager : Il2CppSystem.Object
 	{
 		// Throws on a wrapper with no native object before anything is invoked.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
+		IntPtr exception = default(IntPtr);
 		// Null argument array because LateTick takes no parameters.
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_LateTick_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_LateTick_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static CameraRotatableManager()

@@ -22,17 +22,17 @@ public class CameraRotation : Il2CppSystem.Object
 		{
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout.
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraTransform);
-			IntPtr value = *(IntPtr*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraTransform);
+			IntPtr value = *(IntPtr*)(void*)fieldAddress;
 			// A zero pointer maps to null; a non-null wrapper can still refer to a Unity object
 			// that has since been destroyed.
 			return (value != IntPtr.Zero) ? new Transform(value) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stored through the GC write barrier so the collector tracks the new reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraTransform), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraTransform), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -43,12 +43,12 @@ public class CameraRotation : Il2CppSystem.Object
 	{
 		// One argument slot holds the transform; null is passed as a zero pointer and left for
 		// native code to handle.
-		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = IL2CPP.Il2CppObjectBaseToPtr(cameraTransform);
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Transform_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(cameraTransform);
+		IntPtr exception = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Transform_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
 		// Rethrows any native exception from the constructor as a managed one.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
@@ -56,13 +56,13 @@ public class CameraRotation : Il2CppSystem.Object
 	public virtual unsafe Quaternion GetRotation()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		// The runtime returns value-type results boxed, so intPtr2 points to a boxed Quaternion.
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetRotation_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		// Must run before unboxing: if native code threw, intPtr2 holds no valid box to read.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = default(IntPtr);
+		// The runtime returns value-type results boxed, so result points to a boxed Quaternion.
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetRotation_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		// Must run before unboxing: if native code threw, result holds no valid box to read.
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 		// Unboxing gives a pointer to the raw Quaternion data, which is copied out by value.
-		return *(Quaternion*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+		return *(Quaternion*)(void*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	static CameraRotation()

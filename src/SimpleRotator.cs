@@ -19,8 +19,8 @@ namespace ST.Cameras.SubComponents
                 // The field's byte offset is looked up from native metadata on each access and
                 // added to the object's native address, so the read always follows the native
                 // layout.
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__quaternion));
-                return *(Quaternion*)intPtr;
+                IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__quaternion));
+                return *(Quaternion*)fieldAddress;
             }
             set
             {
@@ -33,11 +33,11 @@ namespace ST.Cameras.SubComponents
         public unsafe SimpleRotator(Quaternion quaternion) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SimpleRotator>.NativeClassPtr))
         {
             // A value type is passed by address: the one argument slot holds the quaternion's address.
-            IntPtr* ptr = stackalloc IntPtr[1];
-            *ptr = (IntPtr)(&quaternion);
-            var returnValue = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref returnValue);
-            Il2CppException.RaiseExceptionIfNecessary(returnValue);
+            IntPtr* args = stackalloc IntPtr[1];
+            *args = (IntPtr)(&quaternion);
+            var exception = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(1)]
@@ -46,13 +46,13 @@ namespace ST.Cameras.SubComponents
         {
             // Throws for a released or null native object before any native call is made.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            var returnValue = default(IntPtr);
-            IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_GetQuaternion_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref returnValue);
-            Il2CppException.RaiseExceptionIfNecessary(returnValue);
+            var exception = default(IntPtr);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_GetQuaternion_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
             // il2cpp_runtime_invoke hands back a boxed Quaternion, so it is unboxed and copied out
             // by value; the native exception check must run first, since a failed call leaves
             // nothing valid to unbox.
-            return *(Quaternion*)IL2CPP.il2cpp_object_unbox(intPtr);
+            return *(Quaternion*)IL2CPP.il2cpp_object_unbox(result);
         }
 
         [CallerCount(0)]
@@ -60,11 +60,11 @@ namespace ST.Cameras.SubComponents
         public unsafe void SetRotation(Quaternion quaternion)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr* ptr = stackalloc IntPtr[1];
-            *ptr = (IntPtr)(&quaternion);
-            var returnValue = default(IntPtr);
-            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_SetRotation_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref returnValue);
-            Il2CppException.RaiseExceptionIfNecessary(returnValue);
+            IntPtr* args = stackalloc IntPtr[1];
+            *args = (IntPtr)(&quaternion);
+            var exception = default(IntPtr);
+            IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_SetRotation_Public_Void_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         /// <summary>

@@ -23,18 +23,18 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 		{
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout rather than a fixed managed one.
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__rotator);
-			IntPtr value = *(IntPtr*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__rotator);
+			IntPtr value = *(IntPtr*)(void*)fieldAddress;
 			// A zero pointer means the native field is unset; it maps to null instead of a wrapper
 			// around nothing.
 			return (value != IntPtr.Zero) ? new ICameraRotation(value) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The write goes through the GC write barrier so the collector sees the new reference;
 			// a plain pointer store could leave it untracked.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__rotator), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__rotator), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -45,13 +45,13 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 	{
 		// Native invoke takes an array of argument pointers; one slot holds the rotator, and a
 		// null rotator is passed as a zero pointer.
-		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = IL2CPP.Il2CppObjectBaseToPtr(rotator);
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICameraRotation_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-		// Turns a native exception reported through intPtr into a managed throw; without it a
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = IL2CPP.Il2CppObjectBaseToPtr(rotator);
+		IntPtr exception = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICameraRotation_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
+		// Turns a native exception reported through the out-parameter into a managed throw; without it a
 		// failed constructor would go unnoticed.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
@@ -60,12 +60,12 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		// A value type is passed by address: the one argument slot holds the direction's address.
-		IntPtr* ptr = stackalloc IntPtr[1];
-		*ptr = (IntPtr)(&direction);
-		IntPtr intPtr = default(IntPtr);
-		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertDirection_Public_Virtual_Final_New_Vector3_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
-		return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr2);
+		IntPtr* args = stackalloc IntPtr[1];
+		*args = (IntPtr)(&direction);
+		IntPtr exception = default(IntPtr);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertDirection_Public_Virtual_Final_New_Vector3_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
+		return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	static WorldDirectionToCameraDirectionConverter()
