@@ -26,7 +26,7 @@ public class CameraRotatableManager : Il2CppSystem.Object
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout.
 			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraRotatable);
-			IntPtr value = *(IntPtr*)(void*)fieldAddress;
+			IntPtr value = *(IntPtr*)fieldAddress;
 			// A zero pointer maps to null rather than a wrapper around an unset field.
 			return (value != IntPtr.Zero) ? new ICameraRotatable(value) : null;
 		}
@@ -43,7 +43,7 @@ public class CameraRotatableManager : Il2CppSystem.Object
 		get
 		{
 			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__mainCameraTransform);
-			IntPtr value = *(IntPtr*)(void*)fieldAddress;
+			IntPtr value = *(IntPtr*)fieldAddress;
 			// A zero pointer maps to null; a non-null wrapper can still refer to a Unity object
 			// that has since been destroyed.
 			return (value != IntPtr.Zero) ? new Transform(value) : null;

@@ -23,7 +23,7 @@ public class CameraRotation : Il2CppSystem.Object
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout.
 			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cameraTransform);
-			IntPtr value = *(IntPtr*)(void*)fieldAddress;
+			IntPtr value = *(IntPtr*)fieldAddress;
 			// A zero pointer maps to null; a non-null wrapper can still refer to a Unity object
 			// that has since been destroyed.
 			return (value != IntPtr.Zero) ? new Transform(value) : null;
@@ -62,7 +62,7 @@ public class CameraRotation : Il2CppSystem.Object
 		// Must run before unboxing: if native code threw, result holds no valid box to read.
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 		// Unboxing gives a pointer to the raw Quaternion data, which is copied out by value.
-		return *(Quaternion*)(void*)IL2CPP.il2cpp_object_unbox(result);
+		return *(Quaternion*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	static CameraRotation()

@@ -19,8 +19,7 @@ namespace ST.Cameras.SubComponents
                 // The field's byte offset is looked up from native metadata on each access and
                 // added to the object's native address, so the read always follows the native
                 // layout.
-                IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__quaternion));
-                return *(Quaternion*)fieldAddress;
+                return *(Quaternion*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__quaternion));
             }
             set
             {
@@ -47,7 +46,7 @@ namespace ST.Cameras.SubComponents
             // Throws for a released or null native object before any native call is made.
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             var exception = default(IntPtr);
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_GetQuaternion_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(SimpleRotator.NativeMethodInfoPtr_GetQuaternion_Public_Virtual_Final_New_Quaternion_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
             // il2cpp_runtime_invoke hands back a boxed Quaternion, so it is unboxed and copied out
             // by value; the native exception check must run first, since a failed call leaves

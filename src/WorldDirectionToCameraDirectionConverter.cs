@@ -24,7 +24,7 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 			// The field offset comes from the runtime at each access, so the read follows the
 			// native layout rather than a fixed managed one.
 			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__rotator);
-			IntPtr value = *(IntPtr*)(void*)fieldAddress;
+			IntPtr value = *(IntPtr*)fieldAddress;
 			// A zero pointer means the native field is unset; it maps to null instead of a wrapper
 			// around nothing.
 			return (value != IntPtr.Zero) ? new ICameraRotation(value) : null;
@@ -65,7 +65,7 @@ public class WorldDirectionToCameraDirectionConverter : Il2CppSystem.Object
 		IntPtr exception = default(IntPtr);
 		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ConvertDirection_Public_Virtual_Final_New_Vector3_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
 		Il2CppException.RaiseExceptionIfNecessary(exception);
-		return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(result);
+		return *(Vector3*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	static WorldDirectionToCameraDirectionConverter()
