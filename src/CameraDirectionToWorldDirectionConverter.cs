@@ -49,7 +49,7 @@ public class CameraDirectionToWorldDirectionConverter : Il2CppSystem.Object
 		*args = IL2CPP.Il2CppObjectBaseToPtr(rotator);
 		IntPtr exception = default(IntPtr);
 		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_ICameraRotation_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
-		// Turns a native exception reported through the out-parameter into a managed throw; without it a
+		// Turns the native exception from the out-parameter into a managed throw; without it a
 		// failed constructor would go unnoticed.
 		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}

@@ -31,7 +31,7 @@ namespace ST.Cameras.SubComponents
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe SimpleRotator(Quaternion quaternion) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SimpleRotator>.NativeClassPtr))
         {
-            // A value type is passed by address: the one argument slot holds the quaternion's address.
+            // A value type is passed by address: the one slot holds the quaternion's address.
             IntPtr* args = stackalloc IntPtr[1];
             *args = (IntPtr)(&quaternion);
             var exception = default(IntPtr);
